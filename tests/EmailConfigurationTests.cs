@@ -12,6 +12,7 @@ public class EmailConfigurationTests
         EmailConfiguration configuration = new EmailConfiguration();
         configuration.ServerAddress = "smtp.example.com";
         configuration.AllowFromPiping = true;
+        configuration.AllowToPiping = false;
         configuration.FromSenderList.Add(new MailAddress("news@example.com", "News"));
 
         JObject json = JObject.Parse(configuration.ToJson());
@@ -19,7 +20,7 @@ public class EmailConfigurationTests
         Assert.Equal("smtp.example.com", (String)json["ServerAddress"]);
         Assert.True((Boolean)json["AllowFromPiping"]);
         Assert.Equal("news@example.com", (String)json["FromSenderList"][0]["Address"]);
-        Assert.Equal(25, (Int32)json["ServerPort"]);
+        Assert.False((Boolean)json["AllowToPiping"]);
         Assert.Null(json["AllowReplyToPiping"]);
     }
 }
