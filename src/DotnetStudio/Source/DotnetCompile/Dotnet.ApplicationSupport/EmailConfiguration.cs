@@ -38,7 +38,7 @@ namespace Dotnet.ApplicationSupport
 
         public String ToJson()
         {
-            String jsonText = JsonConvert.SerializeObject(
+            return JsonConvert.SerializeObject(
                 this,
                 Formatting.Indented,
                 new JsonSerializerSettings
@@ -46,7 +46,6 @@ namespace Dotnet.ApplicationSupport
                     NullValueHandling = NullValueHandling.Ignore,
                     DefaultValueHandling = DefaultValueHandling.Ignore
                 });
-            return jsonText;
         }
     }
 }
